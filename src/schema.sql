@@ -1,0 +1,5 @@
+-- 平台数据库：登录用户表
+CREATE TABLE IF NOT EXISTS sys_user (
+  username VARCHAR(20) NOT NULL PRIMARY KEY,
+  password CHAR(64) NOT NULL COMMENT 'SHA2(密码, 256)'
+) DEFAULT CHARSET = utf8mb4;
