@@ -15,6 +15,7 @@ fi
 
 if ! pgrep -f "Xvfb :99" >/dev/null; then
   nohup Xvfb :99 -screen 0 1600x1000x24 >/dev/null 2>&1 &
+  sleep 1
 fi
 
 if ! mysqladmin ping --silent 2>/dev/null; then

@@ -165,7 +165,7 @@ namespace CNAS_BalanceClient
                             decimal intValue = 0;
                             if (!decimal.TryParse(strCurrentValue, out intValue)) bInputCollect = false;
                             break;
-                        case "System.Int":
+                        case "System.Int32":
                             int tableTrueValue = 0;
                             if (!int.TryParse(strCurrentValue, out tableTrueValue)) bInputCollect = false;
                             break;
