@@ -102,7 +102,7 @@ namespace CNAS_BalanceClient
             if(strCode=="" ||strType =="")
             {
                 relobj.StrErrorMsg = string.Format("参数为空，{0}",strCode==""?"样品编码":"化验类型");
-                return null;
+                return relobj;
             }
             switch (strType)
             {

@@ -33,6 +33,7 @@ namespace CNAS_BalanceClient
                         }
                         laboratoryTestsTemp[0].Empty_Crucible_Weight = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
                         dgvQuanShuiFen.CurrentRow.Cells[6].Value = CalculateOperation.GetShowDoubleValueN4(laboratoryTestsTemp[0].Empty_Crucible_Weight + laboratoryTestsTemp[0].Sample_Weight);
+                        UpdateVolatilePercentColumn(dgvQuanShuiFen, laboratoryTests, dgvQuanShuiFen.CurrentCell.RowIndex);
                         break;
                     case "5":
                         if (balanceWeight < 0.9 || balanceWeight > 1.1)
@@ -43,6 +44,7 @@ namespace CNAS_BalanceClient
                         }
                         laboratoryTestsTemp[0].Sample_Weight = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
                         dgvQuanShuiFen.CurrentRow.Cells[6].Value = CalculateOperation.GetShowDoubleValueN4(laboratoryTestsTemp[0].Empty_Crucible_Weight + laboratoryTestsTemp[0].Sample_Weight);
+                        UpdateVolatilePercentColumn(dgvQuanShuiFen, laboratoryTests, dgvQuanShuiFen.CurrentCell.RowIndex);
                         break;
                     case "6":
                         break;
@@ -104,9 +106,8 @@ namespace CNAS_BalanceClient
                         MessageBox.Show("百分比计算结果出错，请调整数据。", "提示");
                         return false;
                     }
-                    dgvHuiFaFen.Rows[currentRowIndex].Cells["Vr"].Value = doubleVolatile;
 
-                    doubleVolatile = CalculateOperation.CalculateVad(
+                    double doubleVad = CalculateOperation.CalculateVad(
                         CalculateOperation.CalculateVr(
                             laboratoryTestsTemp[0].AddSample_Weight,
                             laboratoryTestsTemp[0].Sample_Weight,
@@ -115,12 +116,13 @@ namespace CNAS_BalanceClient
                     laboratoryTestsTemp[0].ThirdBurningResidue_Weight },
                             ref strRresidual), Convert.ToDouble(dgvHuiFaFen.Rows[currentRowIndex].Cells["MAD2"].Value)
                             );
-                    if (doubleVolatile > 100 || doubleVolatile < 0)
+                    if (doubleVad > 100 || doubleVad < 0)
                     {
                         MessageBox.Show("百分比计算结果出错，请调整数据。", "提示");
                         return false;
                     }
-                    dgvHuiFaFen.Rows[currentRowIndex].Cells["VAD"].Value = doubleVolatile;
+                    dgvHuiFaFen.Rows[currentRowIndex].Cells["Vr"].Value = doubleVolatile;
+                    dgvHuiFaFen.Rows[currentRowIndex].Cells["VAD"].Value = doubleVad;
 
 
 

@@ -27,6 +27,7 @@ namespace CNAS_BalanceClient
                     case "4":
                         laboratoryTestsTemp[0].Empty_Crucible_Weight = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
                         dgvShuiFen.CurrentRow.Cells[6].Value = CalculateOperation.GetShowDoubleValueN4(laboratoryTestsTemp[0].Empty_Crucible_Weight + laboratoryTestsTemp[0].Sample_Weight);
+                        UpdateAshPercentColumn(dgvShuiFen, laboratoryTests, dgvShuiFen.CurrentCell.RowIndex);
                         break;
                     case "5":
                         if (balanceWeight < 0.9 || balanceWeight > 1.1)
@@ -37,6 +38,7 @@ namespace CNAS_BalanceClient
                         }
                         laboratoryTestsTemp[0].Sample_Weight = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
                         dgvShuiFen.CurrentRow.Cells[6].Value = CalculateOperation.GetShowDoubleValueN4(laboratoryTestsTemp[0].Empty_Crucible_Weight + laboratoryTestsTemp[0].Sample_Weight);
+                        UpdateAshPercentColumn(dgvShuiFen, laboratoryTests, dgvShuiFen.CurrentCell.RowIndex);
                         break;
                     case "6":
                         break;

@@ -28,6 +28,7 @@ namespace CNAS_BalanceClient
                     case "4":
                         laboratoryTest[0].Empty_Crucible_Weight = balanceWeight.GetShowDoubleValueN4();
                         dgvQuanShuiFen.CurrentRow.Cells[6].Value = (laboratoryTest[0].Empty_Crucible_Weight + laboratoryTest[0].Sample_Weight).GetShowDoubleValueN4();
+                        UpdateARBPercentColumn(dgvQuanShuiFen, laboratoryTests, dgvQuanShuiFen.CurrentCell.RowIndex);
                         break;
                     case "5":
                         double ddFrom = 0;
@@ -51,6 +52,7 @@ namespace CNAS_BalanceClient
                         {
                             laboratoryTest[0].Sample_Weight = balanceWeight.GetShowDoubleValueN4();
                             dgvQuanShuiFen.CurrentRow.Cells[6].Value = (laboratoryTest[0].Empty_Crucible_Weight + laboratoryTest[0].Sample_Weight).GetShowDoubleValueN4();
+                            UpdateARBPercentColumn(dgvQuanShuiFen, laboratoryTests, dgvQuanShuiFen.CurrentCell.RowIndex);
                         }
                         break;
                     case "6":

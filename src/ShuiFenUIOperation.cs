@@ -28,6 +28,7 @@ namespace CNAS_BalanceClient
                     case "4":
                         laboratoryTest[0].Empty_Crucible_Weight = balanceWeight.GetShowDoubleValueN4();
                         dgvShuiFen.CurrentRow.Cells[6].Value = (laboratoryTest[0].Empty_Crucible_Weight + laboratoryTest[0].Sample_Weight).GetShowDoubleValueN4();
+                        UpdateMoisturePercentColumn(dgvShuiFen, laboratoryTests, dgvShuiFen.CurrentCell.RowIndex);
                         break;
                     case "5":
                         if ( balanceWeight < 0.9 || balanceWeight > 1.1)
@@ -39,6 +40,7 @@ namespace CNAS_BalanceClient
                         {
                             laboratoryTest[0].Sample_Weight =  balanceWeight.GetShowDoubleValueN4();
                             dgvShuiFen.CurrentRow.Cells[6].Value = (laboratoryTest[0].Empty_Crucible_Weight + laboratoryTest[0].Sample_Weight).GetShowDoubleValueN4();
+                            UpdateMoisturePercentColumn(dgvShuiFen, laboratoryTests, dgvShuiFen.CurrentCell.RowIndex);
                         }
                         break;
                     case "6":

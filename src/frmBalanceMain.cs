@@ -96,9 +96,9 @@ namespace CNAS_BalanceClient
         private LaboratoryTest AddNewData(string strCode)
         {
             ReturnValue<LaboratoryTest> returnValue = balanceMainOperation.AddNewData(strCode, CurrentDataType == "Crucible" ? currentCrucibleDataType : CurrentDataType);
-            if (returnValue == null)
+            if (returnValue.LstValue == null)
             {
-                MessageBox.Show("样品编码不能为空。", "提示");
+                MessageBox.Show(returnValue.StrErrorMsg, "提示");
                 return null;
             }
             laboratoryTests.AddRange(returnValue.LstValue);

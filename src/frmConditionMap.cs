@@ -25,13 +25,13 @@ namespace CNAS_BalanceClient
         }
         private void frmConditionMap_Load(object sender, EventArgs e)
         {
+            InnitalComboBox();
             if (currentBalanceItem == null || currentBalanceItem.syncParamasInfos == null || currentBalanceItem.syncParamasInfos.Count == 0)
             {
                 MessageBox.Show("请先指定至少一个映射字段。");
             }
             else
             {
-                InnitalComboBox();
                 LoadShowData();
             }
         }
@@ -47,6 +47,7 @@ namespace CNAS_BalanceClient
 
         private void cbxConditionValue_SelectionChangedCommitted(object sender, EventArgs e)
         {
+            cbxConditionValue_SelectedIndexChanged(sender, e);
             cbxConditionValue.Visible = false;
         }
         private void cbxConditionValue_SelectedIndexChanged(object sender, EventArgs e)
@@ -183,6 +184,7 @@ namespace CNAS_BalanceClient
                         {
                             MessageBox.Show("输入内容超出限制，请重新输入。");
                             dgvCnas.CurrentCell.Value = "";
+                            currentBalanceItem.lstFixedValue.Where(s => s.TableName == strCurrentTable && s.ColumnName == strCurrentColumn).ToList().ForEach(s => s.Value = "");
 
                         }
                         else

@@ -60,6 +60,8 @@ namespace CNAS_BalanceClient
             catch (Exception ex)
             {
                 AppLog.Error(ex.Message.ToString());
+                MessageBox.Show("无法连接数据，请联系管理员。", "提示");
+                return;
             }
 
             DataTable dataTable = CnasDataOperationFact.CnasDataOperation().GetLoginNameByPwd(dataBaseInfoCNAS, txtUserName.Text.Trim(), txtPwd.Text.Trim());

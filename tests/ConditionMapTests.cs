@@ -3,6 +3,7 @@ using CnasSynchrousModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,7 +35,6 @@ namespace CNAS_BalanceClient.Tests
             Assert.True(cbx.Visible);
             // what a click on the list's item does
             cbx.SelectedIndex = cbx.Items.IndexOf("等于");
-            TestHelper.RaiseEvent(cbx, "OnSelectedIndexChanged", EventArgs.Empty);
             TestHelper.RaiseEvent(cbx, "OnSelectionChangeCommitted", EventArgs.Empty);
             Assert.False(cbx.Visible);
         }
@@ -80,7 +80,12 @@ namespace CNAS_BalanceClient.Tests
                 Assert.Empty(item.lstFixedValue);
                 Assert.Equal("", dgv.Rows[0].Cells["Value"].Value);
             }
-            Assert.Equal(new[] { "请先指定至少一个映射字段。" }, TestHelper.Answer(DialogResult.OK, () => Open(new SyncBalanceItem { syncParamasInfos = new List<SyncParamasInfo>() }).Dispose()));
+            Assert.Equal(new[] { "请先指定至少一个映射字段。" }, TestHelper.Answer(DialogResult.OK, () =>
+            {
+                using (frmConditionMap frm = Open(new SyncBalanceItem { syncParamasInfos = new List<SyncParamasInfo>() }))
+                    // a click on a column header, as the grid reports it on Windows
+                    frm.GetType().GetMethod("dgvCnas_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, new DataGridViewCellEventArgs(0, -1) });
+            }));
         }
     }
 }

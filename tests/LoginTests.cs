@@ -73,6 +73,8 @@ namespace CNAS_BalanceClient.Tests
                 {
                     File.WriteAllText(config, settings.Replace("<DataBasePort>3306<", "<DataBasePort>1<"));
                     Assert.Equal(new[] { "无法连接数据，请联系管理员。" }, TestHelper.Answer(DialogResult.OK, () => TypeLogin(login, "tester", "pw-123")));
+                    File.WriteAllText(config, "<DataBaseInfo>");
+                    Assert.Equal(new[] { "无法连接数据，请联系管理员。" }, TestHelper.Answer(DialogResult.OK, () => TypeLogin(login, "tester", "pw-123")));
                 }
                 finally
                 {

@@ -34,7 +34,7 @@ namespace CNAS_BalanceClient.Tests
         {
             using (var w = new MainWindow())
             {
-                Assert.Equal(new[] { "样品编码不能为空。" }, w.Add(""));
+                Assert.Equal(new[] { "参数为空，样品编码" }, w.Add(""));
                 Assert.Empty(w.Records);
                 w.Get<Button>("btnAutoCode").PerformClick();
                 w.Get<Button>("btnAutoCode").PerformClick();

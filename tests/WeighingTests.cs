@@ -23,6 +23,9 @@ namespace CNAS_BalanceClient.Tests
                 Assert.Equal(10, w.Records[0].Mt, 4);
                 w.Weigh("dgvQuanShuiFen", 0, 9, "30.39");
                 Assert.Equal(10.0909, w.Records[0].Mt, 4);
+                // a sample weighed again after the dryings: Mt follows the new weight
+                w.Weigh("dgvQuanShuiFen", 0, 5, "10.5");
+                Assert.Equal(5.8095, w.Records[0].Mt, 4);
                 Assert.Equal("tester", w.Records[0].Operator);
             }
         }
@@ -72,6 +75,8 @@ namespace CNAS_BalanceClient.Tests
                 w.Weigh("dgvShuiFen", 0, 5, "1");
                 w.Weigh("dgvShuiFen", 0, 7, "15.95");
                 Assert.Equal(0.05, (double)w.Cell("dgvShuiFen", 0, "DecrementValue1"), 4);
+                w.Weigh("dgvShuiFen", 0, 5, "1.05");
+                Assert.Equal(0.1, w.Records[0].DecrementValue, 4);
                 w.Weigh("dgvShuiFen", 0, 8, "15.94");
                 Assert.Equal(0.01, w.Records[0].DecrementValue, 4);
                 w.Weigh("dgvShuiFen", 0, 9, "15.935");
@@ -96,6 +101,8 @@ namespace CNAS_BalanceClient.Tests
                 w.Weigh("dgvHuiFen", 0, 9, "15.185");
                 Assert.Equal(0.005, w.Records[0].DecrementValue, 4);
                 Assert.Equal(18.5, w.Records[0].Aad, 4);
+                w.Weigh("dgvHuiFen", 0, 4, "15.005");
+                Assert.Equal(18, w.Records[0].Aad, 4);
                 // a residue lighter than the crucible gives a negative ash: the old weight stays
                 Assert.Equal(new[] { "单元格已经存在数据，继续将覆盖这个数据，是否继续？", "百分比计算结果出错，请调整数据。" }, w.Weigh("dgvHuiFen", 0, 9, "14.9"));
                 Assert.Equal(15.185, w.Records[0].ThirdBurningResidue_Weight, 4);
@@ -122,6 +129,9 @@ namespace CNAS_BalanceClient.Tests
                 Assert.Equal(new[] { "输入值范围为0~100" }, TestHelper.EditCell(dgv, 0, "MAD2", "150"));
                 dgv.CancelEdit();
                 Assert.Equal(2.5, w.Records[0].Mad, 4);
+                w.Weigh("dgvHuiFaFen", 0, 5, "1.05");
+                Assert.Equal(33.3333, (double)w.Cell("dgvHuiFaFen", 0, "Vr"), 4);
+                Assert.Equal(30.8333, w.Records[0].Vad, 4);
             }
         }
     }
