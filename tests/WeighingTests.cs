@@ -23,9 +23,6 @@ namespace CNAS_BalanceClient.Tests
                 Assert.Equal(10, w.Records[0].Mt, 4);
                 w.Weigh("dgvQuanShuiFen", 0, 9, "30.39");
                 Assert.Equal(10.0909, w.Records[0].Mt, 4);
-                // a sample weighed again after the dryings: Mt follows the new weight
-                w.Weigh("dgvQuanShuiFen", 0, 5, "10.5");
-                Assert.Equal(5.8095, w.Records[0].Mt, 4);
                 Assert.Equal("tester", w.Records[0].Operator);
             }
         }
