@@ -1,22 +1,27 @@
+using CnasSynchronusClient;
+using CnasSynchrousModel;
+using System;
+using System.Windows.Forms;
+
 namespace CNAS_BalanceClient
 {
     internal static class Program
     {
-        [System.STAThread]
+        [STAThread]
         static void Main()
         {
-            System.Windows.Forms.Application.EnableVisualStyles();
-            System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
 
-            CnasSynchrousModel.SystemFormatConfig systemFormatConfig = CnasSynchronusClient.FileOperation.GetSystemFormatConfigData();
-            CnasSynchronusClient.GlobalCommonOperation.strStartGeneralVersion = systemFormatConfig.StartGeneralVersion;
-            CnasSynchronusClient.GlobalCommonOperation.strStartWebApi = systemFormatConfig.StartWebApi;
-            CnasSynchronusClient.GlobalCommonOperation.strWebApiUrl = systemFormatConfig.WebApiUrl;
-            CnasSynchronusClient.GlobalCommonOperation.strTargetDbType = systemFormatConfig.TargetDBType;
+            SystemFormatConfig systemFormatConfig = FileOperation.GetSystemFormatConfigData();
+            GlobalCommonOperation.strStartGeneralVersion = systemFormatConfig.StartGeneralVersion;
+            GlobalCommonOperation.strStartWebApi = systemFormatConfig.StartWebApi;
+            GlobalCommonOperation.strWebApiUrl = systemFormatConfig.WebApiUrl;
+            GlobalCommonOperation.strTargetDbType = systemFormatConfig.TargetDBType;
 
-            if (new frmLoginServer().ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (new frmLoginServer().ShowDialog() == DialogResult.OK)
             {
-                    System.Windows.Forms.Application.Run(new frmBalanceMain());
+                Application.Run(new frmBalanceMain());
             }
         }
     }
