@@ -188,12 +188,12 @@ namespace CNAS_BalanceClient
         public void DrawFirstColumnIndex(DataGridView dgv, DataGridViewRowPostPaintEventArgs e)
         {
             //rectangle for the text
-            var firstFooterRowLocation = new System.Drawing.Rectangle(e.RowBounds.Location.X,
+            var rtHeader = new System.Drawing.Rectangle(e.RowBounds.Location.X,
                         e.RowBounds.Location.Y, dgv.RowHeadersWidth - 4, e.RowBounds.Height);
             System.Windows.Forms.TextRenderer.DrawText(e.Graphics,
                (e.RowIndex + 1).ToString(),
                dgv.RowHeadersDefaultCellStyle.Font,
-               firstFooterRowLocation, dgv.RowHeadersDefaultCellStyle.ForeColor,
+               rtHeader, dgv.RowHeadersDefaultCellStyle.ForeColor,
                 TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
         }
 
@@ -307,23 +307,23 @@ namespace CNAS_BalanceClient
             }
         }
 
-        public void UpdateVolatileBalanceWeight(DataGridView dgvQuanShuiFen, List<string> lstWeightColumnIndex, double balanceWeight, List<LaboratoryTest> laboratoryTests)
+        public void UpdateVolatileBalanceWeight(DataGridView dgvHuiFaFen, List<string> lstWeightColumnIndex, double balanceWeight, List<LaboratoryTest> laboratoryTests)
         {
             lstWeightColumnIndex = new List<string>()
             {  "4","5", "7" };
-            if (lstWeightColumnIndex.Contains(dgvQuanShuiFen.CurrentCell.ColumnIndex.ToString()))
+            if (lstWeightColumnIndex.Contains(dgvHuiFaFen.CurrentCell.ColumnIndex.ToString()))
             {
-                var currentValue = dgvQuanShuiFen.CurrentCell.Value.ToString();
+                var currentValue = dgvHuiFaFen.CurrentCell.Value.ToString();
                 if (currentValue != "" && currentValue != "0")
                 {
                     if (MessageBox.Show("单元格已经存在数据，继续将覆盖这个数据，是否继续？", "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
                     {
-                        new HuiFaFenUIOperation().UpdateVolatileData(dgvQuanShuiFen, balanceWeight, laboratoryTests);
+                        new HuiFaFenUIOperation().UpdateVolatileData(dgvHuiFaFen, balanceWeight, laboratoryTests);
                     }
                 }
                 else
                 {
-                    new HuiFaFenUIOperation().UpdateVolatileData(dgvQuanShuiFen, balanceWeight, laboratoryTests);
+                    new HuiFaFenUIOperation().UpdateVolatileData(dgvHuiFaFen, balanceWeight, laboratoryTests);
                 }
             }
         }
@@ -359,14 +359,14 @@ namespace CNAS_BalanceClient
             return lstRel;
         }
 
-        public void UpdateCrucibleBalanceWeight(Dictionary<string, DataGridView> DstCurrentLeftGrids, DataGridView dgvCrucibleShelf, double defaultdouble, string currentCrucibleDataType, List<LaboratoryTest> laboratoryTests)
+        public void UpdateCrucibleBalanceWeight(Dictionary<string, DataGridView> dictCrucibleGrids, DataGridView dgvCrucibleShelf, double balanceWeight, string currentCrucibleDataType, List<LaboratoryTest> laboratoryTests)
         {
-            new CrucibleUIOperation().UpdateCrucibleBalanceWeight(DstCurrentLeftGrids, dgvCrucibleShelf,defaultdouble,currentCrucibleDataType,laboratoryTests);
+            new CrucibleUIOperation().UpdateCrucibleBalanceWeight(dictCrucibleGrids, dgvCrucibleShelf,balanceWeight,currentCrucibleDataType,laboratoryTests);
         }
 
-        public void AddCrucibleShelfData(Dictionary<string, DataGridView> DictCrucuibleGrids,DataGridView dgvCrucibleShelf,string currentCrucibleDataType,string strTypeTitle, List<LaboratoryTest> laboratoryTests)
+        public void AddCrucibleShelfData(Dictionary<string, DataGridView> dictCrucibleGrids,DataGridView dgvCrucibleShelf,string currentCrucibleDataType,string strTypeTitle, List<LaboratoryTest> laboratoryTests)
         {
-            new CrucibleUIOperation().AddCrucibleShelfData(DictCrucuibleGrids, dgvCrucibleShelf, currentCrucibleDataType,strTypeTitle, laboratoryTests);
+            new CrucibleUIOperation().AddCrucibleShelfData(dictCrucibleGrids, dgvCrucibleShelf, currentCrucibleDataType,strTypeTitle, laboratoryTests);
 
         }
     }

@@ -9,7 +9,7 @@ namespace CNAS_BalanceClient
 {
     public class CrucibleUIOperation
     {
-        public void UpdateCrucibleBalanceWeight(Dictionary<string, DataGridView> DstCurrentLeftGrids, DataGridView dgvCrucibleShelf, double defaultdouble, string currentCrucibleDataType,List<LaboratoryTest> laboratoryTests)
+        public void UpdateCrucibleBalanceWeight(Dictionary<string, DataGridView> dictCrucibleGrids, DataGridView dgvCrucibleShelf, double balanceWeight, string currentCrucibleDataType,List<LaboratoryTest> laboratoryTests)
         {
             if (dgvCrucibleShelf.CurrentCell == null)
                 return;
@@ -38,20 +38,20 @@ namespace CNAS_BalanceClient
                         break;
                     }
             }
-            if (defaultdouble > highWeight || defaultdouble < lowWeight)
+            if (balanceWeight > highWeight || balanceWeight < lowWeight)
             {
                 MessageBox.Show(string.Format("称重范围是{0}g~{1}g.", lowWeight, highWeight), "提示");
                 return;
             }
             if (dgvCrucibleShelf.Rows[dgvCrucibleShelf.CurrentCell.RowIndex].Cells[0].Value == null || dgvCrucibleShelf.Rows[dgvCrucibleShelf.CurrentCell.RowIndex].Cells[0].Value.ToString() == "")
             {
-                var sampleCode = GetCurrentSelectedSampleCode(currentCrucibleDataType, DstCurrentLeftGrids);
+                var sampleCode = GetCurrentSelectedSampleCode(currentCrucibleDataType, dictCrucibleGrids);
                 if (sampleCode == "") return;
                 var strCrucibleNumber = dgvCrucibleShelf.Rows[dgvCrucibleShelf.CurrentCell.RowIndex].Cells["Shelf_CrucibleNumber"].Value.ToString();
                 LaboratoryTest item = new LaboratoryTest();
                 item.GUID = Guid.NewGuid().ToString();
                 item.Sample_Number = strCrucibleNumber + "-" + sampleCode;
-                item.Sample_Weight = defaultdouble;
+                item.Sample_Weight = balanceWeight;
                 item.Operator = GlobalCommonOperation.strUserName;
                 item.OperaDateTime =Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
                 item.DataType = currentCrucibleDataType;
@@ -73,33 +73,33 @@ namespace CNAS_BalanceClient
                 {
                     var strCurrentID = dgvCrucibleShelf.Rows[dgvCrucibleShelf.CurrentCell.RowIndex].Cells[0].Value.ToString();
                     var query = from s in laboratoryTests where s.GUID == strCurrentID select s;
-                    List<LaboratoryTest> QuanShuiFenList = query.ToList();
-                    if (QuanShuiFenList.Count == 1)
+                    List<LaboratoryTest> laboratoryTestList = query.ToList();
+                    if (laboratoryTestList.Count == 1)
                     {
-                        QuanShuiFenList[0].Sample_Weight = defaultdouble;
-                        QuanShuiFenList[0].OperaDateTime = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
-                        QuanShuiFenList[0].Operator = GlobalCommonOperation.strUserName;
-                        if (QuanShuiFenList[0].OperationType == null|| QuanShuiFenList[0].OperationType == "")
-                            QuanShuiFenList[0].OperationType = "update";
-                        dgvCrucibleShelf.Rows[dgvCrucibleShelf.CurrentCell.RowIndex].Cells["Shelf_SampleWeight"].Value = QuanShuiFenList[0].Sample_Weight;
+                        laboratoryTestList[0].Sample_Weight = balanceWeight;
+                        laboratoryTestList[0].OperaDateTime = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
+                        laboratoryTestList[0].Operator = GlobalCommonOperation.strUserName;
+                        if (laboratoryTestList[0].OperationType == null|| laboratoryTestList[0].OperationType == "")
+                            laboratoryTestList[0].OperationType = "update";
+                        dgvCrucibleShelf.Rows[dgvCrucibleShelf.CurrentCell.RowIndex].Cells["Shelf_SampleWeight"].Value = laboratoryTestList[0].Sample_Weight;
                     }
                 }
             }
 
         }
 
-        private string GetCurrentSelectedSampleCode(string currentCrucibleDataType, Dictionary<string, DataGridView> DstCurrentGrids)
+        private string GetCurrentSelectedSampleCode(string currentCrucibleDataType, Dictionary<string, DataGridView> dictCrucibleGrids)
         {
             string strRel = "";
-            DataGridView dgv = DstCurrentGrids[currentCrucibleDataType];
+            DataGridView dgv = dictCrucibleGrids[currentCrucibleDataType];
             if (dgv.CurrentCell != null && dgv.Rows[dgv.CurrentCell.RowIndex].Cells[0].Value != null)
                 strRel = dgv.Rows[dgv.CurrentCell.RowIndex].Cells[1].Value.ToString();
             return strRel;
         }
 
-        public void AddCrucibleShelfData(Dictionary<string, DataGridView> DictCrucuibleGrids, DataGridView dgvCrucibleShelf, string currentCrucibleDataType, string strTypeTitle, List<LaboratoryTest> laboratoryTests)
+        public void AddCrucibleShelfData(Dictionary<string, DataGridView> dictCrucibleGrids, DataGridView dgvCrucibleShelf, string currentCrucibleDataType, string strTypeTitle, List<LaboratoryTest> laboratoryTests)
         {
-            var sampleCode = GetCurrentSelectedSampleCode(currentCrucibleDataType, DictCrucuibleGrids);
+            var sampleCode = GetCurrentSelectedSampleCode(currentCrucibleDataType, dictCrucibleGrids);
             dgvCrucibleShelf.Rows.Clear();
             var strWeighingType= currentCrucibleDataType == "Crucible|Heat" ? "FRL" : currentCrucibleDataType == "Crucible|Sulfur" ? "CLY" : "CHN";
             for (int i = 1; i < 21; i++)

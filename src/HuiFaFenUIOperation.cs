@@ -9,12 +9,12 @@ namespace CNAS_BalanceClient
 {
     public class HuiFaFenUIOperation
     {
-        public void UpdateVolatileData(DataGridView dgvQuanShuiFen, double balanceWeight,List<LaboratoryTest> laboratoryTests)
+        public void UpdateVolatileData(DataGridView dgvHuiFaFen, double balanceWeight,List<LaboratoryTest> laboratoryTests)
         {
             bool blISSure = true;
 
 
-            string strID = dgvQuanShuiFen.Rows[dgvQuanShuiFen.CurrentCell.RowIndex].Cells[0].Value.ToString();
+            string strID = dgvHuiFaFen.Rows[dgvHuiFaFen.CurrentCell.RowIndex].Cells[0].Value.ToString();
 
 
             List<LaboratoryTest> laboratoryTestsTemp = laboratoryTests.Where(s => s.GUID == strID).ToList();
@@ -22,7 +22,7 @@ namespace CNAS_BalanceClient
 
             if (laboratoryTestsTemp.Count == 1)
             {
-                switch (dgvQuanShuiFen.CurrentCell.ColumnIndex.ToString())
+                switch (dgvHuiFaFen.CurrentCell.ColumnIndex.ToString())
                 {
                     case "4":
                         if (balanceWeight < 15 || balanceWeight > 20)
@@ -32,8 +32,8 @@ namespace CNAS_BalanceClient
                             break;
                         }
                         laboratoryTestsTemp[0].Empty_Crucible_Weight = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
-                        dgvQuanShuiFen.CurrentRow.Cells[6].Value = CalculateOperation.GetShowDoubleValueN4(laboratoryTestsTemp[0].Empty_Crucible_Weight + laboratoryTestsTemp[0].Sample_Weight);
-                        UpdateVolatilePercentColumn(dgvQuanShuiFen, laboratoryTests, dgvQuanShuiFen.CurrentCell.RowIndex);
+                        dgvHuiFaFen.CurrentRow.Cells[6].Value = CalculateOperation.GetShowDoubleValueN4(laboratoryTestsTemp[0].Empty_Crucible_Weight + laboratoryTestsTemp[0].Sample_Weight);
+                        UpdateVolatilePercentColumn(dgvHuiFaFen, laboratoryTests, dgvHuiFaFen.CurrentCell.RowIndex);
                         break;
                     case "5":
                         if (balanceWeight < 0.9 || balanceWeight > 1.1)
@@ -43,8 +43,8 @@ namespace CNAS_BalanceClient
                             break;
                         }
                         laboratoryTestsTemp[0].Sample_Weight = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
-                        dgvQuanShuiFen.CurrentRow.Cells[6].Value = CalculateOperation.GetShowDoubleValueN4(laboratoryTestsTemp[0].Empty_Crucible_Weight + laboratoryTestsTemp[0].Sample_Weight);
-                        UpdateVolatilePercentColumn(dgvQuanShuiFen, laboratoryTests, dgvQuanShuiFen.CurrentCell.RowIndex);
+                        dgvHuiFaFen.CurrentRow.Cells[6].Value = CalculateOperation.GetShowDoubleValueN4(laboratoryTestsTemp[0].Empty_Crucible_Weight + laboratoryTestsTemp[0].Sample_Weight);
+                        UpdateVolatilePercentColumn(dgvHuiFaFen, laboratoryTests, dgvHuiFaFen.CurrentCell.RowIndex);
                         break;
                     case "6":
                         break;
@@ -58,7 +58,7 @@ namespace CNAS_BalanceClient
                         double doubleBurningResidueWeight = laboratoryTestsTemp[0].BurningResidue_Weight;//烘干重
 
                         laboratoryTestsTemp[0].BurningResidue_Weight = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
-                        if (!UpdateVolatilePercentColumn(dgvQuanShuiFen, laboratoryTests, dgvQuanShuiFen.CurrentCell.RowIndex))
+                        if (!UpdateVolatilePercentColumn(dgvHuiFaFen, laboratoryTests, dgvHuiFaFen.CurrentCell.RowIndex))
                         {
                             laboratoryTestsTemp[0].BurningResidue_Weight = CalculateOperation.GetShowDoubleValueN4(doubleBurningResidueWeight);
                             blISSure = false;
@@ -73,7 +73,7 @@ namespace CNAS_BalanceClient
                     laboratoryTestsTemp[0].Operator = GlobalCommonOperation.strUserName;
                     laboratoryTestsTemp[0].OperaDateTime = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                     if (laboratoryTestsTemp[0].OperationType == null || laboratoryTestsTemp[0].OperationType == "") laboratoryTestsTemp[0].OperationType = "update";
-                    dgvQuanShuiFen.CurrentCell.Value = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
+                    dgvHuiFaFen.CurrentCell.Value = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
                 }
 
             }

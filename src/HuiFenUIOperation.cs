@@ -10,11 +10,11 @@ namespace CNAS_BalanceClient
 {
     public class HuiFenUIOperation
     {
-        public void UpdateHuifenData(DataGridView dgvShuiFen, double balanceWeight, List<LaboratoryTest> laboratoryTests)
+        public void UpdateHuifenData(DataGridView dgvHuiFen, double balanceWeight, List<LaboratoryTest> laboratoryTests)
         {
             bool blISSure = true;
 
-            string strID = dgvShuiFen.Rows[dgvShuiFen.CurrentCell.RowIndex].Cells[0].Value.ToString();
+            string strID = dgvHuiFen.Rows[dgvHuiFen.CurrentCell.RowIndex].Cells[0].Value.ToString();
 
 
             List<LaboratoryTest> laboratoryTestsTemp = laboratoryTests.Where(s => s.GUID == strID).ToList();
@@ -22,12 +22,12 @@ namespace CNAS_BalanceClient
 
             if (laboratoryTestsTemp.Count == 1)
             {
-                switch (dgvShuiFen.CurrentCell.ColumnIndex.ToString())
+                switch (dgvHuiFen.CurrentCell.ColumnIndex.ToString())
                 {
                     case "4":
                         laboratoryTestsTemp[0].Empty_Crucible_Weight = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
-                        dgvShuiFen.CurrentRow.Cells[6].Value = CalculateOperation.GetShowDoubleValueN4(laboratoryTestsTemp[0].Empty_Crucible_Weight + laboratoryTestsTemp[0].Sample_Weight);
-                        UpdateAshPercentColumn(dgvShuiFen, laboratoryTests, dgvShuiFen.CurrentCell.RowIndex);
+                        dgvHuiFen.CurrentRow.Cells[6].Value = CalculateOperation.GetShowDoubleValueN4(laboratoryTestsTemp[0].Empty_Crucible_Weight + laboratoryTestsTemp[0].Sample_Weight);
+                        UpdateAshPercentColumn(dgvHuiFen, laboratoryTests, dgvHuiFen.CurrentCell.RowIndex);
                         break;
                     case "5":
                         if (balanceWeight < 0.9 || balanceWeight > 1.1)
@@ -37,8 +37,8 @@ namespace CNAS_BalanceClient
                             break;
                         }
                         laboratoryTestsTemp[0].Sample_Weight = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
-                        dgvShuiFen.CurrentRow.Cells[6].Value = CalculateOperation.GetShowDoubleValueN4(laboratoryTestsTemp[0].Empty_Crucible_Weight + laboratoryTestsTemp[0].Sample_Weight);
-                        UpdateAshPercentColumn(dgvShuiFen, laboratoryTests, dgvShuiFen.CurrentCell.RowIndex);
+                        dgvHuiFen.CurrentRow.Cells[6].Value = CalculateOperation.GetShowDoubleValueN4(laboratoryTestsTemp[0].Empty_Crucible_Weight + laboratoryTestsTemp[0].Sample_Weight);
+                        UpdateAshPercentColumn(dgvHuiFen, laboratoryTests, dgvHuiFen.CurrentCell.RowIndex);
                         break;
                     case "6":
                         break;
@@ -53,7 +53,7 @@ namespace CNAS_BalanceClient
                         double doubleBurningResidueWeight = laboratoryTestsTemp[0].BurningResidue_Weight;//烘干重
 
                         laboratoryTestsTemp[0].BurningResidue_Weight = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
-                        if (!UpdateAshPercentColumn(dgvShuiFen, laboratoryTests, dgvShuiFen.CurrentCell.RowIndex))
+                        if (!UpdateAshPercentColumn(dgvHuiFen, laboratoryTests, dgvHuiFen.CurrentCell.RowIndex))
                         {
                             laboratoryTestsTemp[0].BurningResidue_Weight = CalculateOperation.GetShowDoubleValueN4(doubleBurningResidueWeight);
                             blISSure = false;
@@ -68,7 +68,7 @@ namespace CNAS_BalanceClient
                         }
                         double doubleSecondBurningResidueaWeight = laboratoryTestsTemp[0].SecondBurningResidue_Weight;//烘干重
                         laboratoryTestsTemp[0].SecondBurningResidue_Weight = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
-                        if (!UpdateAshPercentColumn(dgvShuiFen, laboratoryTests, dgvShuiFen.CurrentCell.RowIndex))
+                        if (!UpdateAshPercentColumn(dgvHuiFen, laboratoryTests, dgvHuiFen.CurrentCell.RowIndex))
                         {
                             laboratoryTestsTemp[0].SecondBurningResidue_Weight = CalculateOperation.GetShowDoubleValueN4(doubleSecondBurningResidueaWeight);
                             blISSure = false;
@@ -83,7 +83,7 @@ namespace CNAS_BalanceClient
                         }
                         double doubleThirdBurningResidueWeight = laboratoryTestsTemp[0].ThirdBurningResidue_Weight;//烘干重
                         laboratoryTestsTemp[0].ThirdBurningResidue_Weight = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
-                        if (!UpdateAshPercentColumn(dgvShuiFen, laboratoryTests, dgvShuiFen.CurrentCell.RowIndex))
+                        if (!UpdateAshPercentColumn(dgvHuiFen, laboratoryTests, dgvHuiFen.CurrentCell.RowIndex))
                         {
                             laboratoryTestsTemp[0].ThirdBurningResidue_Weight = CalculateOperation.GetShowDoubleValueN4(doubleThirdBurningResidueWeight);
                             blISSure = false;
@@ -98,7 +98,7 @@ namespace CNAS_BalanceClient
                     laboratoryTestsTemp[0].Operator = GlobalCommonOperation.strUserName;
                     laboratoryTestsTemp[0].OperaDateTime = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                     if (laboratoryTestsTemp[0].OperationType == null || laboratoryTestsTemp[0].OperationType == "") laboratoryTestsTemp[0].OperationType = "update";
-                    dgvShuiFen.CurrentCell.Value = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
+                    dgvHuiFen.CurrentCell.Value = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
                 }
 
             }
