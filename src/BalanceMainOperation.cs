@@ -32,7 +32,7 @@ namespace CNAS_BalanceClient
                         CurrentDataType = "Ash";
                         break;
                     }
-                case "tabpVoliate":
+                case "tabpVolatile":
                     {
                         CurrentDataType = "Volatile";
                         break;
@@ -276,7 +276,7 @@ namespace CNAS_BalanceClient
                                 }
                             case "Ash":
                                 {
-                                    new HuiFenUIOperation().UpdateHuifenData(dgvQuanShuiFen, balanceWeight, laboratoryTests);
+                                    new HuiFenUIOperation().UpdateHuiFenData(dgvQuanShuiFen, balanceWeight, laboratoryTests);
                                     break;
                                 }
                         }
@@ -299,7 +299,7 @@ namespace CNAS_BalanceClient
                             }
                         case "Ash":
                             {
-                                new HuiFenUIOperation().UpdateHuifenData(dgvQuanShuiFen, balanceWeight, laboratoryTests);
+                                new HuiFenUIOperation().UpdateHuiFenData(dgvQuanShuiFen, balanceWeight, laboratoryTests);
                                 break;
                             }
                     }

@@ -93,14 +93,14 @@ namespace CNAS_BalanceClient
             {
                 if (laboratoryTestsTemp[0].Sample_Weight != 0 && laboratoryTestsTemp[0].AddSample_Weight != 0 && laboratoryTestsTemp[0].BurningResidue_Weight != 0)
                 {
-                    string strRresidual = "";
+                    string strResidual = "";
                     double doubleVolatile = 0;
 
                     doubleVolatile = CalculateOperation.CalculateVr(laboratoryTestsTemp[0].AddSample_Weight, laboratoryTestsTemp[0].Sample_Weight,
                         new double[] { laboratoryTestsTemp[0].BurningResidue_Weight,
                         laboratoryTestsTemp[0].SecondBurningResidue_Weight ,
                         laboratoryTestsTemp[0].ThirdBurningResidue_Weight },
-                        ref strRresidual);
+                        ref strResidual);
                     if(doubleVolatile>100 || doubleVolatile < 0)
                     {
                         MessageBox.Show("百分比计算结果出错，请调整数据。", "提示");
@@ -114,7 +114,7 @@ namespace CNAS_BalanceClient
                             new double[] { laboratoryTestsTemp[0].BurningResidue_Weight,
                             laboratoryTestsTemp[0].SecondBurningResidue_Weight ,
                     laboratoryTestsTemp[0].ThirdBurningResidue_Weight },
-                            ref strRresidual), Convert.ToDouble(dgvHuiFaFen.Rows[currentRowIndex].Cells["MAD2"].Value)
+                            ref strResidual), Convert.ToDouble(dgvHuiFaFen.Rows[currentRowIndex].Cells["MAD2"].Value)
                             );
                     if (doubleVad > 100 || doubleVad < 0)
                     {

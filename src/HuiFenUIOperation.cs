@@ -10,7 +10,7 @@ namespace CNAS_BalanceClient
 {
     public class HuiFenUIOperation
     {
-        public void UpdateHuifenData(DataGridView dgvHuiFen, double balanceWeight, List<LaboratoryTest> laboratoryTests)
+        public void UpdateHuiFenData(DataGridView dgvHuiFen, double balanceWeight, List<LaboratoryTest> laboratoryTests)
         {
             bool blISSure = true;
 
@@ -66,11 +66,11 @@ namespace CNAS_BalanceClient
                             blISSure = false;
                             break;
                         }
-                        double doubleSecondBurningResidueaWeight = laboratoryTestsTemp[0].SecondBurningResidue_Weight;//烘干重
+                        double doubleSecondBurningResidueWeight = laboratoryTestsTemp[0].SecondBurningResidue_Weight;//烘干重
                         laboratoryTestsTemp[0].SecondBurningResidue_Weight = CalculateOperation.GetShowDoubleValueN4(balanceWeight);
                         if (!UpdateAshPercentColumn(dgvHuiFen, laboratoryTests, dgvHuiFen.CurrentCell.RowIndex))
                         {
-                            laboratoryTestsTemp[0].SecondBurningResidue_Weight = CalculateOperation.GetShowDoubleValueN4(doubleSecondBurningResidueaWeight);
+                            laboratoryTestsTemp[0].SecondBurningResidue_Weight = CalculateOperation.GetShowDoubleValueN4(doubleSecondBurningResidueWeight);
                             blISSure = false;
                         }
                         break;
@@ -119,7 +119,7 @@ namespace CNAS_BalanceClient
                 double doubleAsh = 0;
                 if (laboratoryTestsTemp[0].Sample_Weight != 0 && laboratoryTestsTemp[0].AddSample_Weight != 0 && laboratoryTestsTemp[0].BurningResidue_Weight != 0)
                 {
-                    string strRresidual = "";
+                    string strResidual = "";
 
                     if (laboratoryTestsTemp[0].SecondBurningResidue_Weight == 0)
                     {
@@ -158,7 +158,7 @@ namespace CNAS_BalanceClient
                     doubleAsh = CalculateOperation.CalculateAad(laboratoryTestsTemp[0].AddSample_Weight, laboratoryTestsTemp[0].Sample_Weight, new double[] {
                         laboratoryTestsTemp[0].BurningResidue_Weight,
                         laboratoryTestsTemp[0].SecondBurningResidue_Weight ,
-                         laboratoryTestsTemp[0].ThirdBurningResidue_Weight }, ref strRresidual);
+                         laboratoryTestsTemp[0].ThirdBurningResidue_Weight }, ref strResidual);
 
 
 

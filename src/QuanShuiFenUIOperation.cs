@@ -128,7 +128,7 @@ namespace CNAS_BalanceClient
         /// <param name="laboratoryTests">全水份数据源</param>
         public bool UpdateARBPercentColumn(DataGridView dgv, List<LaboratoryTest> laboratoryTests, int CurrentRowIndex)
         {
-            bool blSucced = true;
+            bool blSucceed = true;
             string strID = dgv.Rows[CurrentRowIndex].Cells["ID"].Value.ToString();
             List<LaboratoryTest> laboratoryTest = laboratoryTests.Where(s => s.GUID == strID).ToList();
             if (laboratoryTest.Count == 1)
@@ -167,7 +167,7 @@ namespace CNAS_BalanceClient
                     laboratoryTest[0].Mt = Convert.ToDouble(dgv.Rows[CurrentRowIndex].Cells["Mt"].Value);
                 }
             }
-            return blSucced;
+            return blSucceed;
         }
     }
 }

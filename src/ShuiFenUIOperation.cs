@@ -116,7 +116,7 @@ namespace CNAS_BalanceClient
         /// <param name="laboratoryTests">水分数据源</param>
         public bool UpdateMoisturePercentColumn(DataGridView dgvShuiFen, List<LaboratoryTest> laboratoryTests,int CurrentRowIndex)
         {
-            bool blSucced = true;
+            bool blSucceed = true;
             string strID = dgvShuiFen.Rows[CurrentRowIndex].Cells[0].Value.ToString();
             List<LaboratoryTest> laboratoryTest = laboratoryTests.Where(s => s.GUID == strID).ToList();
             if (laboratoryTest.Count == 1)
@@ -142,7 +142,7 @@ namespace CNAS_BalanceClient
                     laboratoryTest[0].DecrementValue = Convert.ToDouble(dgvShuiFen.Rows[CurrentRowIndex].Cells["DecrementValue1"].Value);
                 }
             }
-            return blSucced;
+            return blSucceed;
         }
     }
 }

@@ -81,7 +81,7 @@ namespace CNAS_BalanceClient
             this.dgvShuiFen = new System.Windows.Forms.DataGridView();
             this.tabpAsh = new System.Windows.Forms.TabPage();
             this.dgvHuiFen = new System.Windows.Forms.DataGridView();
-            this.tabpVoliate = new System.Windows.Forms.TabPage();
+            this.tabpVolatile = new System.Windows.Forms.TabPage();
             this.dgvHuiFaFen = new System.Windows.Forms.DataGridView();
             this.tabpCrucible = new System.Windows.Forms.TabPage();
             this.tabCrucible = new System.Windows.Forms.TabControl();
@@ -116,7 +116,7 @@ namespace CNAS_BalanceClient
             this.tabpAllWater.SuspendLayout();
             this.tabpWater.SuspendLayout();
             this.tabpAsh.SuspendLayout();
-            this.tabpVoliate.SuspendLayout();
+            this.tabpVolatile.SuspendLayout();
             this.tabpCrucible.SuspendLayout();
             this.tabCrucible.SuspendLayout();
             this.tabpHeat.SuspendLayout();
@@ -226,7 +226,7 @@ namespace CNAS_BalanceClient
             this.tabMain.Controls.Add(this.tabpAllWater);
             this.tabMain.Controls.Add(this.tabpWater);
             this.tabMain.Controls.Add(this.tabpAsh);
-            this.tabMain.Controls.Add(this.tabpVoliate);
+            this.tabMain.Controls.Add(this.tabpVolatile);
             this.tabMain.Controls.Add(this.tabpCrucible);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabMain.Location = new System.Drawing.Point(0, 46);
@@ -658,16 +658,16 @@ namespace CNAS_BalanceClient
             this.Operator2.ReadOnly = true;
             this.Operator2.Width = 80;
             // 
-            // tabpVoliate
+            // tabpVolatile
             // 
-            this.tabpVoliate.Controls.Add(this.dgvHuiFaFen);
-            this.tabpVoliate.Location = new System.Drawing.Point(4, 26);
-            this.tabpVoliate.Name = "tabpVoliate";
-            this.tabpVoliate.Padding = new System.Windows.Forms.Padding(3);
-            this.tabpVoliate.Size = new System.Drawing.Size(1176, 585);
-            this.tabpVoliate.TabIndex = 3;
-            this.tabpVoliate.Text = "挥发分";
-            this.tabpVoliate.UseVisualStyleBackColor = true;
+            this.tabpVolatile.Controls.Add(this.dgvHuiFaFen);
+            this.tabpVolatile.Location = new System.Drawing.Point(4, 26);
+            this.tabpVolatile.Name = "tabpVolatile";
+            this.tabpVolatile.Padding = new System.Windows.Forms.Padding(3);
+            this.tabpVolatile.Size = new System.Drawing.Size(1176, 585);
+            this.tabpVolatile.TabIndex = 3;
+            this.tabpVolatile.Text = "挥发分";
+            this.tabpVolatile.UseVisualStyleBackColor = true;
             // 
             // dgvHuiFaFen
             // 
@@ -1102,7 +1102,7 @@ namespace CNAS_BalanceClient
             this.tabpAllWater.ResumeLayout(false);
             this.tabpWater.ResumeLayout(false);
             this.tabpAsh.ResumeLayout(false);
-            this.tabpVoliate.ResumeLayout(false);
+            this.tabpVolatile.ResumeLayout(false);
             this.tabpCrucible.ResumeLayout(false);
             this.tabCrucible.ResumeLayout(false);
             this.tabpHeat.ResumeLayout(false);
@@ -1189,7 +1189,7 @@ namespace CNAS_BalanceClient
         private System.Windows.Forms.DataGridView dgvShuiFen;
         private System.Windows.Forms.TabPage tabpAsh;
         private System.Windows.Forms.DataGridView dgvHuiFen;
-        private System.Windows.Forms.TabPage tabpVoliate;
+        private System.Windows.Forms.TabPage tabpVolatile;
         private System.Windows.Forms.DataGridView dgvHuiFaFen;
         private System.Windows.Forms.TabPage tabpCrucible;
         private System.Windows.Forms.TabControl tabCrucible;

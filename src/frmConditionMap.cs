@@ -25,7 +25,7 @@ namespace CNAS_BalanceClient
         }
         private void frmConditionMap_Load(object sender, EventArgs e)
         {
-            InnitalComboBox();
+            InitializeComboBox();
             if (currentBalanceItem == null || currentBalanceItem.syncParamasInfos == null || currentBalanceItem.syncParamasInfos.Count == 0)
             {
                 MessageBox.Show("请先指定至少一个映射字段。");
@@ -36,7 +36,7 @@ namespace CNAS_BalanceClient
             }
         }
 
-        private void InnitalComboBox()
+        private void InitializeComboBox()
         {
             cbxConditionValue = new ComboBox();
             cbxConditionValue.SelectedIndexChanged += cbxConditionValue_SelectedIndexChanged;
@@ -138,12 +138,12 @@ namespace CNAS_BalanceClient
             if (e.ColumnIndex != Value.Index) return;
             string strCurrentTable = "";
             string strCurrentColumn = "";
-            string curentType = "";
+            string currentType = "";
             string currentCondition = "";
             if (dgvCnas.Rows[e.RowIndex].Cells["condition"].Value == null) return;
             strCurrentTable = dgvCnas.Rows[e.RowIndex].Cells["TableName"].Value.ToString();
             strCurrentColumn = dgvCnas.Rows[e.RowIndex].Cells["TableColumn"].Value.ToString();
-            curentType = dgvCnas.Rows[e.RowIndex].Cells["DataType"].Value.ToString();
+            currentType = dgvCnas.Rows[e.RowIndex].Cells["DataType"].Value.ToString();
             currentCondition = dgvCnas.Rows[e.RowIndex].Cells["condition"].Value.ToString();
             if (dgvCnas.CurrentCell.Value == null)
             {
@@ -159,22 +159,22 @@ namespace CNAS_BalanceClient
                 }
                 else
                 {
-                    bool bInputCollect = true;
-                    switch (curentType)
+                    bool bInputCorrect = true;
+                    switch (currentType)
                     {
                         case "System.Decimal":
-                            decimal intValue = 0;
-                            if (!decimal.TryParse(strCurrentValue, out intValue)) bInputCollect = false;
+                            decimal decimalValue = 0;
+                            if (!decimal.TryParse(strCurrentValue, out decimalValue)) bInputCorrect = false;
                             break;
                         case "System.Int32":
-                            int tableTrueValue = 0;
-                            if (!int.TryParse(strCurrentValue, out tableTrueValue)) bInputCollect = false;
+                            int intValue = 0;
+                            if (!int.TryParse(strCurrentValue, out intValue)) bInputCorrect = false;
                             break;
                         case "System.String":
                         default:
                             break;
                     }
-                    if (!bInputCollect)
+                    if (!bInputCorrect)
                     {
                         MessageBox.Show("输入格式不正确，请重新输入。");
                     }
@@ -197,12 +197,12 @@ namespace CNAS_BalanceClient
                             }
                             else
                             {
-                                CnasConditionMapValue curentCnasFixed = new CnasConditionMapValue();
-                                curentCnasFixed.TableName = strCurrentTable;
-                                curentCnasFixed.ColumnName = strCurrentColumn;
-                                curentCnasFixed.Value = strCurrentValue;
-                                GiveConditionByShow(curentCnasFixed, currentCondition);
-                                currentBalanceItem.lstFixedValue.Add(curentCnasFixed);
+                                CnasConditionMapValue currentCnasFixed = new CnasConditionMapValue();
+                                currentCnasFixed.TableName = strCurrentTable;
+                                currentCnasFixed.ColumnName = strCurrentColumn;
+                                currentCnasFixed.Value = strCurrentValue;
+                                GiveConditionByShow(currentCnasFixed, currentCondition);
+                                currentBalanceItem.lstFixedValue.Add(currentCnasFixed);
                             }
                         }
                     }
@@ -213,24 +213,24 @@ namespace CNAS_BalanceClient
 
         public int GetBytesOfString(string Text)
         {
-            int retrunValue = 0;
+            int returnValue = 0;
             byte[] byteArray = Encoding.Unicode.GetBytes(Text);
 
             for (int i = 0; i < byteArray.GetLength(0); i++)
             {
                 if (i % 2 == 0)
                 {
-                    retrunValue++;
+                    returnValue++;
                 }
                 else
                 {
                     if (byteArray[i] > 0)
                     {
-                        retrunValue++;
+                        returnValue++;
                     }
                 }
             }
-            return retrunValue;
+            return returnValue;
         }
 
         public void GiveConditionByShow(CnasConditionMapValue cnasFixed, string strCurrentCondition)
@@ -329,7 +329,7 @@ namespace CNAS_BalanceClient
                 if (dgvCnas.Rows[e.RowIndex].Cells["Condition"].Value == null) return;
                 string strCurrentTable = dgvCnas.Rows[e.RowIndex].Cells["TableName"].Value.ToString();
                 string strCurrentColumn = dgvCnas.Rows[e.RowIndex].Cells["TableColumn"].Value.ToString();
-                string curentType = dgvCnas.Rows[e.RowIndex].Cells["DataType"].Value.ToString();
+                string currentType = dgvCnas.Rows[e.RowIndex].Cells["DataType"].Value.ToString();
                 string Condition = dgvCnas.Rows[e.RowIndex].Cells["Condition"].Value.ToString();
                 string strCurrentValue = dgvCnas.Rows[e.RowIndex].Cells["Value"].Value == null ? "" : dgvCnas.Rows[e.RowIndex].Cells["Value"].Value.ToString();
                 #region 保存该数据
@@ -341,12 +341,12 @@ namespace CNAS_BalanceClient
                 }
                 else
                 {
-                    CnasConditionMapValue curentCnasFixed = new CnasConditionMapValue();
-                    curentCnasFixed.TableName = strCurrentTable;
-                    curentCnasFixed.ColumnName = strCurrentColumn;
-                    curentCnasFixed.Value = strCurrentValue;
-                    GiveConditionByShow(curentCnasFixed, Condition);
-                    currentBalanceItem.lstFixedValue.Add(curentCnasFixed);
+                    CnasConditionMapValue currentCnasFixed = new CnasConditionMapValue();
+                    currentCnasFixed.TableName = strCurrentTable;
+                    currentCnasFixed.ColumnName = strCurrentColumn;
+                    currentCnasFixed.Value = strCurrentValue;
+                    GiveConditionByShow(currentCnasFixed, Condition);
+                    currentBalanceItem.lstFixedValue.Add(currentCnasFixed);
                 }
                 #endregion
             }

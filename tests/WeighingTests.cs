@@ -111,7 +111,7 @@ namespace CNAS_BalanceClient.Tests
         {
             using (var w = new MainWindow())
             {
-                w.Page("tabpVoliate");
+                w.Page("tabpVolatile");
                 w.Add("V-1");
                 Assert.Equal(new[] { "样重范围是15g~20g" }, w.Weigh("dgvHuiFaFen", 0, 4, "14"));
                 w.Weigh("dgvHuiFaFen", 0, 4, "16");
