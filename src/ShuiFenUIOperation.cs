@@ -46,8 +46,7 @@ namespace CNAS_BalanceClient
                     case "6":
                         break;
                     case "7":
-                        bool dlt =laboratoryTest[0].AddSample_Weight == 0 ? false : balanceWeight > laboratoryTest[0].AddSample_Weight;
-                        if (dlt)
+                        if (laboratoryTest[0].AddSample_Weight != 0 && balanceWeight > laboratoryTest[0].AddSample_Weight)
                         {
                             MessageBox.Show("烘干重不能大于加样重，请调整后再传入。", "提示");
                             canSave = false;
@@ -64,8 +63,7 @@ namespace CNAS_BalanceClient
                         }
                         break;
                     case "8":
-                        bool dltone =laboratoryTest[0].AddSample_Weight == 0 ? false : balanceWeight > laboratoryTest[0].AddSample_Weight;
-                        if (dltone)
+                        if (laboratoryTest[0].AddSample_Weight != 0 && balanceWeight > laboratoryTest[0].AddSample_Weight)
                         {
                             MessageBox.Show("烘干重不能大于加样重，请调整后再传入。", "提示");
                             canSave = false;
@@ -82,8 +80,7 @@ namespace CNAS_BalanceClient
                         }
                         break;
                     case "9":
-                        bool dlttwo = laboratoryTest[0].AddSample_Weight == 0 ? false : balanceWeight > laboratoryTest[0].AddSample_Weight;
-                        if (dlttwo)
+                        if (laboratoryTest[0].AddSample_Weight != 0 && balanceWeight > laboratoryTest[0].AddSample_Weight)
                         {
                             MessageBox.Show("烘干重不能大于加样重，请调整后再传入。", "提示");
                             canSave = false;

@@ -68,7 +68,7 @@ namespace CNAS_BalanceClient
                 dtCnas.Columns.Add("CnasDataType");
                 foreach (DataColumn dc in dtCurrentTable.Columns)
                 {
-                    if (dc.ColumnName.ToUpper() == "ID".ToUpper()) continue;
+                    if (dc.ColumnName.ToUpper() == "ID") continue;
                     dtCnas.Rows.Add(strCurrentCnasTableName, dc.ColumnName, dc.DataType);
                 }
                 dgvCnas.DataSource = dtCnas;

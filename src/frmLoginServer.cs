@@ -46,7 +46,7 @@ namespace CNAS_BalanceClient
                 MessageBox.Show("用户名，密码不能为空。", "提示");
                 return;
             }
-            DataBaseInfo dataBaseInfoCNAS = new DataBaseInfo();
+            DataBaseInfo dataBaseInfoCNAS;
 
             try
             {
@@ -59,7 +59,7 @@ namespace CNAS_BalanceClient
             }
             catch (Exception ex)
             {
-                AppLog.Error(ex.Message.ToString());
+                AppLog.Error(ex.Message);
                 MessageBox.Show("无法连接数据，请联系管理员。", "提示");
                 return;
             }
@@ -95,7 +95,7 @@ namespace CNAS_BalanceClient
             }
             catch (Exception ex)
             {
-                AppLog.Error(ex.Message.ToString());
+                AppLog.Error(ex.Message);
             }
         }
         private void frmLoginServer_KeyDown(object sender, KeyEventArgs e)
@@ -109,7 +109,7 @@ namespace CNAS_BalanceClient
             }
             catch (Exception ex)
             {
-                AppLog.Error(ex.Message.ToString());
+                AppLog.Error(ex.Message);
             }
         }
         private void frmLoginServer_Shown(object sender, EventArgs e)
