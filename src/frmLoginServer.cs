@@ -37,9 +37,9 @@ namespace CNAS_BalanceClient
         }
         private void Btn_Login_Click(object sender, EventArgs e)
         {
-            Config();
+            Login();
         }
-        private void Config()
+        private void Login()
         {
             if (txtUserName.Text.Trim() == "" || txtPwd.Text.Trim() == "")
             {
@@ -104,7 +104,7 @@ namespace CNAS_BalanceClient
             {
                 if (Btn_Login.Focused || Btn_Logout.Focused) return;
                 FormKeyEventClass formKey = new FormKeyEventClass();
-                formKey.FormKeyEvent += Config;
+                formKey.FormKeyEvent += Login;
                 formKey.FormKeyEventRun(e);
             }
             catch (Exception ex)
